@@ -78,6 +78,7 @@ namespace LoadTest
             cmd.StartInfo = cmdsi;
             cmd.Start();
             cmd.WaitForExit();
+            cmd.Dispose();
         }
 
         private void CloseBatch_Click(object sender, RoutedEventArgs e)
@@ -85,14 +86,14 @@ namespace LoadTest
             ProccessStart("7");
             // Runs only after loadparm.exe has exited, so the file "p" in the working directory is
             // read after the command has finished. This window is visible and stays open on pause.
-            Process.Start("cmd.exe", "/C color F0 && type p && pause");
+            Process.Start("cmd.exe", "/C color F0 && type p && pause").Dispose();
         }
 
         private void TestConection_Click(object sender, RoutedEventArgs e)
         {
             // Passes two arguments, "47" and "2".
             ProccessStart("47 2");
-            Process.Start("cmd.exe", "/C color F0 && type p && pause");
+            Process.Start("cmd.exe", "/C color F0 && type p && pause").Dispose();
         }
 
         private void Purchase_Click(object sender, RoutedEventArgs e)
@@ -100,19 +101,19 @@ namespace LoadTest
             // The second argument, 100, is shared with Cancel, so changing one without the other
             // sends different values.
             ProccessStart("1 100");
-            Process.Start("cmd.exe", "/C color F0 && type p && pause");
+            Process.Start("cmd.exe", "/C color F0 && type p && pause").Dispose();
         }
 
         private void Cancel_Click(object sender, RoutedEventArgs e)
         {
             ProccessStart("8 100");
-            Process.Start("cmd.exe", "/C color F0 && type p && pause");
+            Process.Start("cmd.exe", "/C color F0 && type p && pause").Dispose();
         }
 
         private void Help_Click(object sender, RoutedEventArgs e)
         {
             ProccessStart("36");
-            Process.Start("cmd.exe", "/C color F0 && type p && pause");
+            Process.Start("cmd.exe", "/C color F0 && type p && pause").Dispose();
         }
 
         /// <summary>
@@ -130,6 +131,7 @@ namespace LoadTest
             cmd.StartInfo = cmdsi;
             cmd.Start();
             cmd.WaitForExit();
+            cmd.Dispose();
         }
 
         private void UnRegDll_Click(object sender, RoutedEventArgs e)
@@ -143,6 +145,7 @@ namespace LoadTest
             cmd.StartInfo = cmdsi;
             cmd.Start();
             cmd.WaitForExit();
+            cmd.Dispose();
         }
 
         private void PrintUposMenu_Click(object sender, RoutedEventArgs e)
